@@ -45,7 +45,7 @@ namespace GTA_Toolbox
         {
             // Vars
             var webClient = new System.Net.WebClient();
-            var latestVersion = webClient.DownloadString("https://updates.example/gta-toolbox-update-checker/main/version.txt");
+            var latestVersion = webClient.DownloadString(Properties.Settings.Default.updateUrl);
 
             // Update check
             if (!latestVersion.Replace("\n", "").Equals(version))
@@ -179,16 +179,17 @@ namespace GTA_Toolbox
         }
 
         /// <summary>
-        /// Counts folders in carsDir that have no same-named folder in dlcpacks. The total is added
-        /// on every timer1 tick without being cleared first.
+        /// Counts folders in carsDir that have no same-named folder in dlcpacks, afresh on every
+        /// timer1 tick.
         /// </summary>
         private void changeCarAmount()
         {
+            amountOfCars = 0;
             foreach (string folder in Directory.GetDirectories(Properties.Settings.Default.carsDir))
             {
                 // The folder's last segment is used as the pack name, for example "D:\Cars\mycar"
                 // checks dlcpacks\mycar.
-                if (!Directory.Exists((gtaDir + "\\mods\\update\\x64\\dlcpacks\\" + folder.Remove(0, folder.LastIndexOf('\\') + 1))))
+                if (!Directory.Exists((gtaDir + "\\mods\\update\\x64\\dlcpacks\\" + Path.GetFileName(folder))))
                 {
                     amountOfCars++;
                 }
@@ -379,6 +380,8 @@ namespace GTA_Toolbox
                 if (checkDirsBeforeInstall())
                 {
                     await Console.Out.WriteLineAsync("[CONSOLE] Directory checks... " + "OK".Pastel("#00FF00") + "\r\n");
+                    carsInstalled = 0;
+                    carsFailedToInstall = 0;
 
                     // Copy science (thanks CW!!!!!)
                     RpfManager rpfMan = new RpfManager();
@@ -404,8 +407,8 @@ namespace GTA_Toolbox
                         // The pack is moved, not copied, so it leaves carsDir. The destination
                         // name is the source folder's last path segment, and Directory.Move throws
                         // if that folder already exists in dlcpacks.
-                        Directory.Move(carsDir + "\\" + directory.Remove(0, directory.LastIndexOf('\\') + 1), gtaDir + "\\mods\\update\\x64\\dlcpacks\\" + directory.Remove(0, directory.LastIndexOf('\\') + 1));
-                        await Console.Out.WriteLineAsync($"[CONSOLE] {directory.Remove(0, directory.LastIndexOf('\\') + 1)} moved to dlcpacks... {"OK".Pastel("#00FF00")}\r\n");
+                        Directory.Move(carsDir + "\\" + Path.GetFileName(directory), gtaDir + "\\mods\\update\\x64\\dlcpacks\\" + Path.GetFileName(directory));
+                        await Console.Out.WriteLineAsync($"[CONSOLE] {Path.GetFileName(directory)} moved to dlcpacks... {"OK".Pastel("#00FF00")}\r\n");
                     }
 
                     // Dlcpacks modifications and install
@@ -413,14 +416,13 @@ namespace GTA_Toolbox
 
                     foreach (string dlc in dlcpacksDirs)
                     {
-                        string dlcName = dlc.Replace(gtaDir + "\\mods\\update\\x64\\dlcpacks\\", "");
+                        string dlcName = Path.GetFileName(dlc);
                         // Folders starting with "mp" or "patchday" are treated as built-in packs
                         // and never registered, whatever else is in the folder.
                         if (!dlcName.StartsWith("mp") && !dlcName.StartsWith("patchday"))
                         {
                             // A name already in the list returns false and is counted and shown as
-                            // skipped. Both counters are fields that are never reset, so totals
-                            // add up across installs in one session.
+                            // skipped. Both counters are cleared when an install starts.
                             if (addDlcToArray(dlcName))
                             {
                                 carsInstalled++;
