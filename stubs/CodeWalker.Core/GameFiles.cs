@@ -180,7 +180,7 @@ namespace CodeWalker.GameFiles
         public static RpfFileEntry CreateFile(RpfDirectoryEntry dir, string name, byte[] data, bool overwrite)
         {
             RpfFile archive = dir.Archive;
-            archive.ReadStored(archive.root);
+            archive.ReadStored();
             RpfEntry existing = dir.Children.FirstOrDefault(e => e.Name.Equals(name, StringComparison.OrdinalIgnoreCase));
             if (existing != null)
             {
@@ -196,12 +196,12 @@ namespace CodeWalker.GameFiles
             return entry;
         }
 
-        void ReadStored(RpfDirectoryEntry dir)
+        void ReadStored()
         {
             using (var stream = File.OpenRead(path))
             {
                 var files = new List<RpfFileEntry>();
-                AddFiles(dir, true, files);
+                AddFiles(root, true, files);
                 foreach (RpfFileEntry file in files.Where(f => f.Stored == null))
                 {
                     stream.Position = (long)file.Block * BlockSize;
