@@ -45,7 +45,14 @@ namespace GTA_Toolbox
         {
             // Vars
             var webClient = new System.Net.WebClient();
-            var latestVersion = webClient.DownloadString(Properties.Settings.Default.updateUrl);
+            var latestVersion = version;
+            try
+            {
+                latestVersion = webClient.DownloadString(Properties.Settings.Default.updateUrl);
+            } catch (System.Net.WebException)
+            {
+                // Offline or the update server can't be reached: start without the update check.
+            }
 
             // Update check
             if (!latestVersion.Replace("\n", "").Equals(version))
@@ -73,7 +80,7 @@ namespace GTA_Toolbox
                 GTA5Keys.LoadFromPath(gtaDir);
 
                 // Check if required directories exist
-                if (!Directory.Exists(modsDir + "\\scripts"))
+                if (modsDir.Length != 0 && !Directory.Exists(modsDir + "\\scripts"))
                 {
                     // The mod installer and timer2 both enumerate these scripts folders.
                     Directory.CreateDirectory(modsDir + "\\scripts");
@@ -392,12 +399,18 @@ namespace GTA_Toolbox
                     rpfMan.Init(Properties.Settings.Default.gtaDir + updateFold, new Action<string>(this.UpdateExtractStatus), new Action<string>(this.UpdateExtractStatus));
                     RpfFile rpf = rpfMan.AllRpfs.FirstOrDefault(x => x.Name == "update.rpf");
                     RpfDirectoryEntry dlcListDir = null;
-                    foreach (RpfEntry entry in rpf.GetFiles("common\\data", false))
+                    foreach (RpfEntry entry in rpf?.GetFiles("common\\data", false) ?? Enumerable.Empty<RpfEntry>())
                     {
                         if (entry.Name.Equals("dlclist.xml"))
                         {
                             dlcListDir = entry.Parent;
                         }
+                    }
+                    // Stop before any pack is moved when update.rpf or its dlclist.xml is missing.
+                    if (dlcListDir == null)
+                    {
+                        MessageBox.Show("Error 5: Could not find common\\data\\dlclist.xml in mods\\update\\update.rpf of your GTA directory.", "Error 5", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return;
                     }
 
                     string[] subDirectories = Directory.GetDirectories(carsDir);
@@ -518,14 +531,15 @@ namespace GTA_Toolbox
                             string[] dirsRoot = Directory.GetDirectories(modsDir);
                             foreach (var folder in dirsRoot)
                             {
-                                if (Directory.Exists(gtaDir + "\\" + folder))
+                                // A game folder of the same name wins over the matching mod folder.
+                                if (folder.EndsWith(Path.GetFileNameWithoutExtension(file)) && Directory.Exists(gtaDir + "\\" + Path.GetFileName(folder)))
                                 {
                                     Directory.Delete(folder, true);
                                     await Console.Out.WriteLineAsync(folder + " installed... " + "SKIPPED".Pastel("#FF0000"));
                                 }
                                 // For example "Foo.asi" moves the folder "...\mods\Foo" to
                                 // gtaDir\Foo.
-                                if (folder.EndsWith(Path.GetFileNameWithoutExtension(file)))
+                                else if (folder.EndsWith(Path.GetFileNameWithoutExtension(file)))
                                 {
                                     Directory.Move(folder, (gtaDir + "\\" + Path.GetFileName(folder)));
                                     await Console.Out.WriteLineAsync(folder + " installed... " + "OK".Pastel("#00FF00"));

@@ -105,6 +105,27 @@ namespace GTA_Toolbox.Tests
         }
 
         [Fact]
+        public void NoUpdateRpfOrNoDlcListInIt_ShowsError5AndMovesNoPack()
+        {
+            using (var tool = new Tool())
+            {
+                tool.Folder("gta/mods/update/x64/dlcpacks");
+                tool.Folder("cars/packA");
+                tool.Start();
+                tool.Until(() => tool.Control<Label>("carLabel").Text == "1");
+
+                tool.Click("tabPage2", "guna2Button1");
+                tool.UntilBox("Error 5:");
+                Rpf.Write(UpdateRpf(tool), Rpf.Open, gameList, otherFile, "dlclist.bak");
+                tool.Click("tabPage2", "guna2Button1");
+                tool.Until(() => tool.Boxes.Count == 2);
+
+                Assert.All(tool.Boxes, b => Assert.StartsWith("Error 5: Could not find common\\data\\dlclist.xml", b));
+                Assert.True(Directory.Exists(Path.Combine(tool.Cars, "packA")));
+            }
+        }
+
+        [Fact]
         public void EncryptionPromptAnsweredNo_LeavesTheMark()
         {
             using (var tool = new Tool())

@@ -82,16 +82,21 @@ namespace GTA_Toolbox.Tests
         }
 
         [Fact]
-        public void ExistingGameCopy_StaysAndTheModFileIsDeleted()
+        public void ExistingGameCopy_StaysAndTheModFileOrFolderIsDeleted()
         {
             using (var tool = new Tool())
             {
                 StartWithMods(tool);
                 File.WriteAllText(Path.Combine(tool.Gta, "Menu.ini"), "game");
                 File.WriteAllText(Path.Combine(tool.Gta, "scripts", "Cars.dll"), "game");
+                File.WriteAllText(Path.Combine(tool.Folder("gta/Trainer"), "Trainer.cfg"), "game");
 
                 InstallMods(tool);
 
+                Assert.Equal("game", File.ReadAllText(Path.Combine(tool.Gta, "Trainer", "Trainer.cfg")));
+                Assert.False(Directory.Exists(Path.Combine(tool.Mods, "Trainer")));
+                Assert.Contains("Trainer installed... SKIPPED", tool.Output);
+                Assert.Equal("mod", File.ReadAllText(Path.Combine(tool.Gta, "scripts", "Peds.dll")));
                 Assert.Equal("game", File.ReadAllText(Path.Combine(tool.Gta, "Menu.ini")));
                 Assert.Equal("game", File.ReadAllText(Path.Combine(tool.Gta, "scripts", "Cars.dll")));
                 Assert.False(File.Exists(Path.Combine(tool.Mods, "Menu.ini")));

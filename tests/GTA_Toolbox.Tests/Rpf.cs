@@ -6,15 +6,15 @@ using System.Text;
 
 namespace GTA_Toolbox.Tests
 {
-    // Writes and reads the small RPF7 archive the car tests use: common\data\dlclist.xml and
-    // common\data\other.meta, tables plain.
+    // Writes and reads the small RPF7 archive the car tests use: common\data\dlclist.xml (or the
+    // given list name) and common\data\other.meta, tables plain.
     static class Rpf
     {
         public const uint Open = 0x4E45504F, NG = 0x0FEFFFFF;
 
-        public static void Write(string path, uint encryption, byte[] dlclist, byte[] other)
+        public static void Write(string path, uint encryption, byte[] dlclist, byte[] other, string listName = "dlclist.xml")
         {
-            const string names = "\0common\0data\0dlclist.xml\0other.meta\0";
+            string names = "\0common\0data\0" + listName + "\0other.meta\0";
             int otherBlock = 1 + (dlclist.Length + 511) / 512;
             using (var writer = new BinaryWriter(File.Create(path)))
             {
@@ -32,7 +32,7 @@ namespace GTA_Toolbox.Tests
                 writer.Write(13UL | 1UL << 40);
                 writer.Write(dlclist.Length);
                 writer.Write(0);
-                writer.Write(25UL | (ulong)otherBlock << 40);
+                writer.Write((14UL + (ulong)listName.Length) | (ulong)otherBlock << 40);
                 writer.Write(other.Length);
                 writer.Write(0);
                 writer.Write(Encoding.ASCII.GetBytes(names));

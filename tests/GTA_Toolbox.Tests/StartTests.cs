@@ -37,6 +37,19 @@ namespace GTA_Toolbox.Tests
         }
 
         [Fact]
+        public void UpdateServerUnreachable_StartsWithoutTheCheck()
+        {
+            using (var tool = new Tool())
+            {
+                Properties.Settings.Default["updateUrl"] = "http://127.0.0.1:1/version.txt";
+                tool.Start();
+
+                Assert.Empty(tool.Boxes);
+                Assert.True(tool.Field<Timer>("timer1").Enabled);
+            }
+        }
+
+        [Fact]
         public void NoGameExecutable_ShowsError1AndLeavesTimersStopped()
         {
             using (var tool = new Tool(gameExe: false))
