@@ -499,14 +499,12 @@ namespace GTA_Toolbox
         {
             if (checkDirsBeforeInstall())
             {
-                DialogResult result = new DialogResult();
-                result = MessageBox.Show("Please make sure you have your mods setup like the following:\n\n" +
+                DialogResult result = MessageBox.Show("Please make sure you have your mods setup like the following:\n\n" +
                     "- ASI Scripts in the root of your mods folder.\n" +
                     "- Any required file of a script mod goes into a created folder called 'scripts'\n\n" +
                     "If it is not setup like this, it can cause corruption of your GTA install.", "Warning", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
                 if (result.Equals(DialogResult.Yes))
                 {
-                    var outputConsole = richTextBox1;
                     // Here be the first codex
                     string[] filesRoot = Directory.GetFiles(modsDir);
                     foreach (var file in filesRoot)
