@@ -196,7 +196,7 @@ namespace GTA_Toolbox
             {
                 // The folder's last segment is used as the pack name, for example "D:\Cars\mycar"
                 // checks dlcpacks\mycar.
-                if (!Directory.Exists((gtaDir + "\\mods\\update\\x64\\dlcpacks\\" + Path.GetFileName(folder))))
+                if (!Directory.Exists(gtaDir + "\\mods\\update\\x64\\dlcpacks\\" + Path.GetFileName(folder)))
                 {
                     amountOfCars++;
                 }
@@ -239,7 +239,7 @@ namespace GTA_Toolbox
             {
                 changeCarAmount();
                 // Getting amount of cars awaiting install (folders in cars folder)
-                carLabel.Text = String.Format("{0}", Directory.GetDirectories((Properties.Settings.Default.carsDir)).Length);
+                carLabel.Text = Directory.GetDirectories(Properties.Settings.Default.carsDir).Length.ToString();
             }
 
         }
@@ -362,7 +362,7 @@ namespace GTA_Toolbox
         /// </summary>
         private bool addDlcToArray(string dlc)
         {
-            if (!(baseDlcs.Contains(dlc)))
+            if (!baseDlcs.Contains(dlc))
             {
                 baseDlcs.Add(dlc);
                 return true;
@@ -396,7 +396,7 @@ namespace GTA_Toolbox
 
                     // Only archives under the mods copy of the update folder are scanned, and of
                     // those only update.rpf is edited.
-                    rpfMan.Init(Properties.Settings.Default.gtaDir + updateFold, new Action<string>(this.UpdateExtractStatus), new Action<string>(this.UpdateExtractStatus));
+                    rpfMan.Init(Properties.Settings.Default.gtaDir + updateFold, UpdateExtractStatus, UpdateExtractStatus);
                     RpfFile rpf = rpfMan.AllRpfs.FirstOrDefault(x => x.Name == "update.rpf");
                     RpfDirectoryEntry dlcListDir = null;
                     foreach (RpfEntry entry in rpf?.GetFiles("common\\data", false) ?? Enumerable.Empty<RpfEntry>())
@@ -458,7 +458,7 @@ namespace GTA_Toolbox
 
                     // The archive's encryption is checked and, if the user agrees, changed before
                     // anything is written into it. Answering No leaves the mode as it is.
-                    CodeWalker.GameFiles.RpfFile.EnsureValidEncryption(rpf, (f) => { return (MessageBox.Show("Archive is set to an incorrect encryption mode, would you like to change it to open to allow modifications? (Using open encryption requires OpenIV.asi to be installed)", "Change RPF encryption", MessageBoxButtons.YesNo) == DialogResult.Yes); });
+                    RpfFile.EnsureValidEncryption(rpf, (f) => { return (MessageBox.Show("Archive is set to an incorrect encryption mode, would you like to change it to open to allow modifications? (Using open encryption requires OpenIV.asi to be installed)", "Change RPF encryption", MessageBoxButtons.YesNo) == DialogResult.Yes); });
                     byte[] cacheBytes = ReadAllBytes("dlclist.xml");
 
                     // dlcListDir is the parent of the last dlclist.xml entry found under
@@ -513,14 +513,14 @@ namespace GTA_Toolbox
                         // copy is kept and the source is deleted.
                         if (file.EndsWith(".asi") || file.EndsWith(".ini"))
                         {
-                            if (File.Exists((gtaDir + "\\" + Path.GetFileName(file))))
+                            if (File.Exists(gtaDir + "\\" + Path.GetFileName(file)))
                             {
                                 File.Delete(file);
                                 await Console.Out.WriteLineAsync(file + " installed... " + "SKIPPED".Pastel("#FF0000"));
                             } 
                             else
                             {
-                                File.Move(file, (gtaDir + "\\" + Path.GetFileName(file)));
+                                File.Move(file, gtaDir + "\\" + Path.GetFileName(file));
                                 await Console.Out.WriteLineAsync(file + " installed... " + "OK".Pastel("#00FF00"));
                             }
 
@@ -539,7 +539,7 @@ namespace GTA_Toolbox
                                 // gtaDir\Foo.
                                 else if (folder.EndsWith(Path.GetFileNameWithoutExtension(file)))
                                 {
-                                    Directory.Move(folder, (gtaDir + "\\" + Path.GetFileName(folder)));
+                                    Directory.Move(folder, gtaDir + "\\" + Path.GetFileName(folder));
                                     await Console.Out.WriteLineAsync(folder + " installed... " + "OK".Pastel("#00FF00"));
                                 }
                             }
@@ -557,7 +557,7 @@ namespace GTA_Toolbox
                             await Console.Out.WriteLineAsync(file + " installed... " + "SKIPPED".Pastel("#FF0000"));
                         } else
                         {
-                            File.Move(file, (gtaDir + "\\scripts\\" + Path.GetFileName(file)));
+                            File.Move(file, gtaDir + "\\scripts\\" + Path.GetFileName(file));
                             await Console.Out.WriteLineAsync(file + " installed... " + "OK".Pastel("#00FF00"));
                         }
                     }
